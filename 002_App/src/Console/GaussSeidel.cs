@@ -1,0 +1,51 @@
+using System;
+
+namespace App.Console
+{
+    public class GaussSeidel
+    {
+
+        /// <summary>
+        /// The caller's matrix and coeficients are normalized in place by the diagonal, so a zero
+        /// diagonal produces infinities. Exactly `variables` sweeps run, and the result is printed
+        /// only after the last one.
+        /// </summary>
+        public void Solve(float[,] matrix, float[] coeficients, int variables, int tolerance)
+        {
+            float[] tempData = new float[variables];
+
+            for (int dataIndex = 0; dataIndex < variables; dataIndex++)
+            {
+                coeficients[dataIndex] = coeficients[dataIndex] / matrix[dataIndex, dataIndex];
+
+                for (int nextIndex = 0; nextIndex < variables; nextIndex++)
+                {
+                    if (dataIndex != nextIndex)
+                        matrix[dataIndex, nextIndex] = matrix[dataIndex, nextIndex] / matrix[dataIndex, dataIndex];
+                }
+            }
+
+            for (int tempIndex = 1; tempIndex <= variables; tempIndex++)
+            {
+                for (int dataIndex = 0; dataIndex < variables; dataIndex++)
+                {
+                    tempData[dataIndex] = coeficients[dataIndex];
+                    for (int nextIndex = 0; nextIndex < variables; nextIndex++)
+                    {
+                        if (dataIndex != nextIndex)
+                            tempData[dataIndex] = tempData[dataIndex] - matrix[dataIndex, nextIndex] * tempData[nextIndex];
+                    }
+                }
+                if (tempIndex == variables)
+                {
+                    for (int dataIndex = 0; dataIndex < variables; dataIndex++)
+                    {
+                        System.Console.Write("X{0}={1:F3} \t", dataIndex, Math.Round(tempData[dataIndex], 2));
+                    }
+                }
+            }
+
+            System.Console.ReadKey();
+        }
+    }
+}
