@@ -121,6 +121,7 @@ namespace App.Console
             double[] x = { 1, 2, 3, 4, 5, 6, 7 };
             double[] y = { 0.5, 2.5, 2, 4, 3.5, 6, 5.5 };
            var rv= new LinearRegression(x, y);
+            System.Console.WriteLine("a = {0:F5} | b = {1:F5}", rv.Result["a"], rv.Result["b"]);
         }
 
     }
