@@ -60,7 +60,7 @@ namespace App.Tests
         [Fact]
         public void Jacobi_SolvesRunJacobiSystem()
         {
-            string output = Capture(() => Jacobi.Solve((double[,])Matriz.Clone(), (double[])ValoresA.Clone()), pausing: true);
+            string output = Capture(() => Jacobi.Solve(Matriz, ValoresA), pausing: true);
 
             Assert.Contains(" x1 = 1.00000", output);
             Assert.Contains(" x2 = 2.00000", output);
