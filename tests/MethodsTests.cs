@@ -80,6 +80,10 @@ namespace App.Tests
             string output = Capture(() => new GaussSeidel().Solve(matriz, valoresA, 4, 1000), pausing: true);
 
             Assert.Contains("X0=1.000 \tX1=2.000 \tX2=-1.000 \tX3=1.000", output);
+
+            // Two sweeps leave this system at 1.12 and 0.94; the iteration limit must be run.
+            output = Capture(() => new GaussSeidel().Solve(new float[,] { { 2, 1 }, { 1, 2 } }, new float[] { 3, 3 }, 2, 100), pausing: true);
+            Assert.Contains("X0=1.000 \tX1=1.000", output);
         }
     }
 

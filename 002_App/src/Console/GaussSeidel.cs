@@ -7,8 +7,8 @@ namespace App.Console
 
         /// <summary>
         /// The caller's matrix and coeficients are normalized in place by the diagonal, so a zero
-        /// diagonal produces infinities. Exactly `variables` sweeps run, and the result is printed
-        /// only after the last one.
+        /// diagonal produces infinities. Exactly `tolerance` sweeps run (the caller's iteration
+        /// limit), and the result is printed only after the last one.
         /// </summary>
         public void Solve(float[,] matrix, float[] coeficients, int variables, int tolerance)
         {
@@ -25,7 +25,7 @@ namespace App.Console
                 }
             }
 
-            for (int tempIndex = 1; tempIndex <= variables; tempIndex++)
+            for (int tempIndex = 1; tempIndex <= tolerance; tempIndex++)
             {
                 for (int dataIndex = 0; dataIndex < variables; dataIndex++)
                 {
@@ -36,7 +36,7 @@ namespace App.Console
                             tempData[dataIndex] = tempData[dataIndex] - matrix[dataIndex, nextIndex] * tempData[nextIndex];
                     }
                 }
-                if (tempIndex == variables)
+                if (tempIndex == tolerance)
                 {
                     for (int dataIndex = 0; dataIndex < variables; dataIndex++)
                     {
