@@ -7,12 +7,12 @@ namespace App.Console
 
         /// <summary>
         /// The caller's matrix and coeficients are normalized in place by the diagonal, so a zero
-        /// diagonal produces infinities. Exactly `tolerance` sweeps run (the caller's iteration
-        /// limit), and the result is printed only after the last one.
+        /// diagonal produces infinities. Exactly `maxIterations` sweeps run, and the result is printed
+        /// only after the last one.
         /// </summary>
-        public void Solve(float[,] matrix, float[] coeficients, int variables, int tolerance)
+        public void Solve(float[,] matrix, float[] coeficients, int variables, int maxIterations)
         {
-            float[] tempData = new float[variables];
+            float[] solution = new float[variables];
 
             for (int dataIndex = 0; dataIndex < variables; dataIndex++)
             {
@@ -25,22 +25,22 @@ namespace App.Console
                 }
             }
 
-            for (int tempIndex = 1; tempIndex <= tolerance; tempIndex++)
+            for (int iteration = 1; iteration <= maxIterations; iteration++)
             {
                 for (int dataIndex = 0; dataIndex < variables; dataIndex++)
                 {
-                    tempData[dataIndex] = coeficients[dataIndex];
+                    solution[dataIndex] = coeficients[dataIndex];
                     for (int nextIndex = 0; nextIndex < variables; nextIndex++)
                     {
                         if (dataIndex != nextIndex)
-                            tempData[dataIndex] = tempData[dataIndex] - matrix[dataIndex, nextIndex] * tempData[nextIndex];
+                            solution[dataIndex] = solution[dataIndex] - matrix[dataIndex, nextIndex] * solution[nextIndex];
                     }
                 }
-                if (tempIndex == tolerance)
+                if (iteration == maxIterations)
                 {
                     for (int dataIndex = 0; dataIndex < variables; dataIndex++)
                     {
-                        System.Console.Write("X{0}={1:F3} \t", dataIndex, Math.Round(tempData[dataIndex], 2));
+                        System.Console.Write("X{0}={1:F3} \t", dataIndex, Math.Round(solution[dataIndex], 2));
                     }
                 }
             }
