@@ -54,12 +54,12 @@ namespace App.Console
                 // here. Later pivots can still become zero through this step.
                 for (int i = curcol + 1; i < rows; i++)
                 {
-                    float Divident = m[curcol, curcol];
-                    float Divisor = m[i, curcol];
+                    float pivot = m[curcol, curcol];
+                    float factor = m[i, curcol];
 
                     for (int j = 0; j < rows + 1; j++)
                     {
-                        m[i, j] = (m[i, j] * Divident) - (m[curcol, j] * Divisor);
+                        m[i, j] = (m[i, j] * pivot) - (m[curcol, j] * factor);
                     }
                 }
             }
@@ -68,13 +68,13 @@ namespace App.Console
             // it. A zero pivot at this stage returns false.
             for (int i = rows - 1; i >= 0; i--)
             {
-                float Divident = m[i, i];
+                float pivot = m[i, i];
 
-                if (Divident == 0)
+                if (pivot == 0)
                     return false;
 
                 for (int j = 0; j < rows + 1; j++)
-                    m[i, j] /= Divident;
+                    m[i, j] /= pivot;
 
                 for (int j = 0; j < i; j++)
                 {
