@@ -16,18 +16,18 @@ namespace App.Console
 
             double[] x = new double[4];
             double[] y = new double[4];
-            double[] g = new double[4];
+            double[] change = new double[4];
 
             // Starting the changes at 1 stops the convergence test from passing before the first
             // pass.
             for (int t = 0; t < 4; t++)
-                g[t] = 1.0;
+                change[t] = 1.0;
 
             for (int t = 1; t <= 1000; t++)
             {
                 k++;
 
-                if (Math.Abs(g[0]) <= 0.000001 && Math.Abs(g[1]) <= 0.000001 && Math.Abs(g[2]) <= 0.000001 && Math.Abs(g[3]) <= 0.000001)
+                if (Math.Abs(change[0]) <= 0.000001 && Math.Abs(change[1]) <= 0.000001 && Math.Abs(change[2]) <= 0.000001 && Math.Abs(change[3]) <= 0.000001)
                 {
                     break;
                 }
@@ -46,7 +46,7 @@ namespace App.Console
                 }
                 for (int i = 0; i < 4; i++)
                 {
-                    g[i] = y[i] - x[i];
+                    change[i] = y[i] - x[i];
                 }
 
                 Array.Copy(y, x, 4);
