@@ -131,10 +131,10 @@ namespace App.Tests
         [Fact]
         public void Result_HoldsSlopeAndIntercept()
         {
-            var rv = new LinearRegression(new double[] { 0, 1, 2 }, new double[] { 1, 3, 5 });
+            var regression = new LinearRegression(new double[] { 0, 1, 2 }, new double[] { 1, 3, 5 });
 
-            Assert.Equal(2, rv.Result["a"], 10);
-            Assert.Equal(1, rv.Result["b"], 10);
+            Assert.Equal(2, regression.Result["a"], 10);
+            Assert.Equal(1, regression.Result["b"], 10);
         }
     }
 }

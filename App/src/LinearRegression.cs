@@ -40,13 +40,13 @@ namespace App
             var d = ((SumForSimpleArray(xValues) / xValues.Length) * 2);
             // This reduces to (mean(xy) - mean(x)mean(y)) / (mean(x²) - mean(x)²), the
             // least-squares slope.
-            var a0 = ((2 * a - d * b) / (2 * (c * 2) - d * d));
+            var slope = ((2 * a - d * b) / (2 * (c * 2) - d * d));
             // This is the intercept, mean(y) - slope·mean(x).
-            var a1 = (b - (d * a0)) / 2;
+            var intercept = (b - (d * slope)) / 2;
 
             Result = new Dictionary<string, double>();
-            Result.Add("a", a0);
-            Result.Add("b", a1);            
+            Result.Add("a", slope);
+            Result.Add("b", intercept);            
         }
     }
 }
