@@ -61,9 +61,9 @@ namespace App.Console
             {
                 System.Console.WriteLine(excessao.Message);
             }
-            catch (Exception exceptionMessage)
+            catch (Exception exception)
             {
-                System.Console.WriteLine(exceptionMessage.Message);
+                System.Console.WriteLine(exception.Message);
             }
 
             // Result is read as 4 x 5, matching the augmented input; a different system size must
@@ -87,7 +87,7 @@ namespace App.Console
 
         public static void RunSeidel()
         {
-            GaussSeidel gauss = new GaussSeidel();
+            GaussSeidel seidel = new GaussSeidel();
             System.Console.WriteLine("Seidel\n");
             System.Console.WriteLine();
 
@@ -104,7 +104,7 @@ namespace App.Console
 
             var valoresA = new float[] { 6, 25, -11, 15 };
 
-            gauss.Solve(matriz, valoresA, n,maxit);
+            seidel.Solve(matriz, valoresA, n,maxit);
             System.Console.ReadLine();
         }
 
@@ -120,8 +120,8 @@ namespace App.Console
         {
             double[] x = { 1, 2, 3, 4, 5, 6, 7 };
             double[] y = { 0.5, 2.5, 2, 4, 3.5, 6, 5.5 };
-           var rv= new LinearRegression(x, y);
-            System.Console.WriteLine("a = {0:F5} | b = {1:F5}", rv.Result["a"], rv.Result["b"]);
+           var regression= new LinearRegression(x, y);
+            System.Console.WriteLine("a = {0:F5} | b = {1:F5}", regression.Result["a"], regression.Result["b"]);
         }
 
     }
